@@ -55,24 +55,29 @@ public class AssetLoaderTests {
 
 	static T Wrap<T> (IntPtr handle) where T : class, IJavaObject => JObject.GetObject<T> (handle, JniHandleOwnership.DoNotTransfer)!;
 
+	static readonly IntPtr item = New (Package + "EditedMediaItem"), looper = New ("android/os/Looper");
+	static readonly IntPtr handedListener = New ("app/Listener", Package + "AssetLoader$Listener");
+
 	[Fact]
-	public void FactoryCallsCrossBothWays ()
+	public void CSharpCallsJavaFactory ()
 	{
-		IntPtr item = New (Package + "EditedMediaItem"), looper = New ("android/os/Looper");
-		IntPtr listener = New ("app/Listener", Package + "AssetLoader$Listener");
 		IntPtr loader = New ("app/Loader", Package + "AssetLoader");
 		object?[] javaReceived = [];
 		IntPtr javaFactory = New ("app/Factory", Package + "AssetLoader$Factory", new () {
 			["createAssetLoader" + CreateAssetLoader] = args => { javaReceived = args; return loader; },
 		});
 
-		var created = Wrap<IAssetLoaderFactory> (javaFactory).CreateAssetLoader (Wrap<EditedMediaItem> (item), Wrap<Looper> (looper), Wrap<IAssetLoaderListener> (listener));
-		Assert.Equal ([item, looper, listener], javaReceived);
+		var created = Wrap<IAssetLoaderFactory> (javaFactory).CreateAssetLoader (Wrap<EditedMediaItem> (item), Wrap<Looper> (looper), Wrap<IAssetLoaderListener> (handedListener));
+		Assert.Equal ([item, looper, handedListener], javaReceived);
 		Assert.Equal (loader, created!.Handle);
+	}
 
+	[Fact]
+	public void JavaCallsCSharpFactory ()
+	{
 		var factory = new Factory ();
-		var returned = Call (factory.Handle, "createAssetLoader", CreateAssetLoader, new JValue (item), new JValue (looper), new JValue (listener));
-		Assert.Equal ([item, looper, listener], factory.Received.Select (o => o!.Handle));
+		var returned = Call (factory.Handle, "createAssetLoader", CreateAssetLoader, new JValue (item), new JValue (looper), new JValue (handedListener));
+		Assert.Equal ([item, looper, handedListener], factory.Received.Select (o => o!.Handle));
 		Assert.IsAssignableFrom<IAssetLoaderListener> (factory.Received [2]);
 		Assert.Equal (factory.Loader.Handle, returned);
 	}
