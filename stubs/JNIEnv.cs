@@ -67,6 +67,11 @@ namespace Android.Runtime {
 			return (bool) JavaObjects.Invoke (jobject, jmethod, (long*) parms)!;
 		}
 
+		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms)
+		{
+			return (int) JavaObjects.Invoke (jobject, jmethod, (long*) parms)!;
+		}
+
 		public static unsafe IntPtr StartCreateInstance (string jniClassName, string signature)
 		{
 			return JavaObjects.New (JavaObjects.RegisteredType (jniClassName), signature, null);

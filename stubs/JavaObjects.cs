@@ -148,6 +148,7 @@ namespace Android.Runtime {
 					'Z' => raw != 0,
 					'I' => (int) raw,
 					'J' => raw,
+					'F' => BitConverter.Int32BitsToSingle ((int) raw),
 					'L' => (IntPtr) raw,
 					_ => throw new NotSupportedException ($"JNI type '{type}' in {signature}"),
 				});
