@@ -47,13 +47,9 @@ public class AssetLoaderTests {
 		public void OnError (ExportException exportException) => Received.Add (exportException.Message);
 	}
 
-	static IntPtr NewFormat () => New ("com/google/android/exoplayer2/Format");
-
 	static IntPtr NewExportException (string message) => New (Package + "ExportException", "java/lang/Exception", new () {
 		["getMessage()Ljava/lang/String;"] = _ => JNIEnv.NewString (message),
 	});
-
-	static T Wrap<T> (IntPtr handle) where T : class, IJavaObject => JObject.GetObject<T> (handle, JniHandleOwnership.DoNotTransfer)!;
 
 	static readonly IntPtr item = New (Package + "EditedMediaItem"), looper = New ("android/os/Looper");
 	static readonly IntPtr handedListener = New ("app/Listener", Package + "AssetLoader$Listener");

@@ -11,6 +11,10 @@ static class JavaSide {
 		return JavaStandIn.NewObject (className, [supertype], methods ?? []);
 	}
 
+	public static IntPtr NewFormat () => New ("com/google/android/exoplayer2/Format");
+
+	public static T Wrap<T> (IntPtr handle) where T : class, IJavaObject => Java.Lang.Object.GetObject<T> (handle, JniHandleOwnership.DoNotTransfer)!;
+
 	public static unsafe object? Call (IntPtr obj, string name, string signature, params JValue[] args)
 	{
 		IntPtr method = JNIEnv.GetMethodID (JNIEnv.GetObjectClass (obj), name, signature);
@@ -21,6 +25,8 @@ static class JavaSide {
 				return null;
 			case 'Z':
 				return JNIEnv.CallBooleanMethod (obj, method, p);
+			case 'I':
+				return JNIEnv.CallIntMethod (obj, method, p);
 			default:
 				return JNIEnv.CallObjectMethod (obj, method, p);
 			}
