@@ -52,8 +52,6 @@ public class CodecMuxerTests {
 
 	static readonly IntPtr format = NewFormat (), surface = New ("android/view/Surface");
 
-	static IntPtr NewString (string text) => JNIEnv.NewString (text);
-
 	static string? JavaString (object? handle) => JNIEnv.GetString ((IntPtr) handle!, JniHandleOwnership.DoNotTransfer);
 
 	static Func<object?[], object?> Returning (List<object?> received, string kind, object result) => args => {
@@ -112,7 +110,7 @@ public class CodecMuxerTests {
 		Assert.Equal ("/sdcard/Movies/out 1.mp4", javaPath);
 
 		var factory = new Factories ();
-		Assert.Equal (factory.Muxer.Handle, Call (factory.Handle, "create", CreateMuxer, new JValue (NewString ("/cache/été.mp4"))));
+		Assert.Equal (factory.Muxer.Handle, Call (factory.Handle, "create", CreateMuxer, new JValue (JNIEnv.NewString ("/cache/été.mp4"))));
 		Assert.Equal (["/cache/été.mp4"], factory.Received);
 	}
 
@@ -127,7 +125,7 @@ public class CodecMuxerTests {
 		Assert.Equal (["c2.android.avc.encoder", 1920, 1080, 29.97f], javaReceived);
 
 		var provider = new Factories ();
-		Assert.Equal (4_000_000, Call (provider.Handle, "getBitrate", GetBitrate, new JValue (NewString ("OMX.hevc")), new JValue (1280), new JValue (720), new JValue (60f)));
+		Assert.Equal (4_000_000, Call (provider.Handle, "getBitrate", GetBitrate, new JValue (JNIEnv.NewString ("OMX.hevc")), new JValue (1280), new JValue (720), new JValue (60f)));
 		Assert.Equal (["OMX.hevc", 1280, 720, 60f], provider.Received);
 	}
 
